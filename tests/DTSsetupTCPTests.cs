@@ -52,6 +52,21 @@ namespace Lanbelor.Tests
             return Tuple.Create(frame[5], Encoding.ASCII.GetString(frame, 8, Math.Max(length - 1, 0)));
         }
 
+        /// <summary>Answers the Warning dialog, once it opens, with the button picked from it.</summary>
+        static Timer Answer(Func<Form, IButtonControl> pick, Action answered)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var warning = Application.OpenForms.OfType<DTSsetupTCP.Warning>().FirstOrDefault();
+                if (warning == null) return;
+                answered();
+                ((Button)pick(warning)).PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void Apply_sends_address_mask_gateway_and_reset_then_remembers_them()
         {
@@ -84,22 +99,29 @@ namespace Lanbelor.Tests
             bool warned = false;
             using (var device = Device("127.0.0.255"))
             using (var form = Open())
-            using (var timer = new Timer { Interval = 200 })
+            using (Answer(warning => warning.CancelButton, () => warned = true))
             {
-                timer.Tick += (s, e) =>
-                {
-                    var warning = Application.OpenForms.OfType<DTSsetupTCP.Warning>().FirstOrDefault();
-                    if (warning == null) return;
-                    warned = true;
-                    ((Button)warning.CancelButton).PerformClick();
-                };
-                timer.Start();
                 Fill(form, "127.0.0.255", "10.9.9.9", "255.0.0.0", "10.0.0.1");
                 Field<Button>(form, "btn_Set").PerformClick();
 
                 Assert.True(warned);
                 Assert.Throws<SocketException>(() => Command(device));
                 Assert.Equal(saved, Settings.Default.ExistingIP);
+            }
+        }
+
+        [Fact]
+        public void Failing_to_open_communications_leaves_the_form_ready_for_another_try()
+        {
+            // Connecting a datagram socket to the limited broadcast address is refused here.
+            using (var form = Open())
+            using (Answer(warning => warning.AcceptButton, () => { }))
+            {
+                Fill(form, "255.255.255.255", "10.9.9.9", "255.0.0.0", "10.0.0.1");
+                Assert.Throws<SocketException>(() => Field<Button>(form, "btn_Set").PerformClick());
+
+                Assert.True(Field<Button>(form, "btn_Set").Enabled);
+                Assert.False(Field<ProgressBar>(form, "pb_Progress").Visible);
             }
         }
 

@@ -99,61 +99,69 @@ namespace Lanbelor.DTSsetupTCP
                 // the form.
                 Communications.DTSUDPComm cmd = new Communications.DTSUDPComm(ipac_ExistingIP.Text, 1024);
 
-                cmd.OpenComms();
-                // Each fixed pause gives the device time to take the previous step before the next
-                // send. The whole run blocks the UI thread for about 60 seconds, so the explicit
-                // Refresh calls are the only way the status and progress updates get painted.
-                System.Threading.Thread.Sleep(2000);
-                pb_Progress.Value = 10;
-                lbl_Status.Text = "Setting new IP Address to " + ipac_NewIP.Text;
-                Refresh();
-                cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_IP, ipac_NewIP.Text);
-                System.Threading.Thread.Sleep(2000);
-                pb_Progress.Value = 30;
-                lbl_Status.Text = "Setting new Address Mask to " + ipac_NewMask.Text;
-                Refresh();
-                cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_NETMASK, ipac_NewMask.Text);
-                System.Threading.Thread.Sleep(2000);
-                pb_Progress.Value = 40;
-                lbl_Status.Text = "Setting new Gateway to " + ipac_NewGateway.Text;
-                Refresh();
-                cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_GATEWAY, ipac_NewGateway.Text);
-                System.Threading.Thread.Sleep(2000);
-                pb_Progress.Value = 50;
-                lbl_Status.Text = "Resetting DTS will delay for 50 seconds";
-                Refresh();
-                // Mask and gateway are sent before the reset, so all three new values reach the
-                // device while it still answers at the existing address.
-                cmd.SendReset();
-                // Five 10-second waits make up the 50 seconds announced in the status text; the
-                // countdown messages and the 50-90 progress steps must stay in step with these
-                // sleeps.
-                System.Threading.Thread.Sleep(10000);
-                pb_Progress.Value = 60;
-                lbl_Status.Text = "Resetting DTS will delay for 40 seconds";
-                Refresh();
-                System.Threading.Thread.Sleep(10000);
-                pb_Progress.Value = 70;
-                lbl_Status.Text = "Resetting DTS will delay for 30 seconds";
-                Refresh();
-                System.Threading.Thread.Sleep(10000);
-                lbl_Status.Text = "Resetting DTS will delay for 20 seconds";
-                Refresh();
-                pb_Progress.Value = 80;
-                System.Threading.Thread.Sleep(10000);
-                lbl_Status.Text = "Resetting DTS will delay for 10 seconds";
-                Refresh();
-                pb_Progress.Value = 90;
-                System.Threading.Thread.Sleep(10000);
-                pb_Progress.Value = 100;
-                lbl_Status.Text = "Closing communications";
-                Refresh();
-                cmd.CloseComms();
-                System.Threading.Thread.Sleep(2000);
-                lbl_Status.Visible = false;
-                pb_Progress.Visible = false;
-                System.Windows.Forms.Cursor.Current = currentCursor;
-                btn_Set.Enabled = true;
+                try
+                {
+                    cmd.OpenComms();
+                    // Each fixed pause gives the device time to take the previous step before the next
+                    // send. The whole run blocks the UI thread for about 60 seconds, so the explicit
+                    // Refresh calls are the only way the status and progress updates get painted.
+                    System.Threading.Thread.Sleep(2000);
+                    pb_Progress.Value = 10;
+                    lbl_Status.Text = "Setting new IP Address to " + ipac_NewIP.Text;
+                    Refresh();
+                    cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_IP, ipac_NewIP.Text);
+                    System.Threading.Thread.Sleep(2000);
+                    pb_Progress.Value = 30;
+                    lbl_Status.Text = "Setting new Address Mask to " + ipac_NewMask.Text;
+                    Refresh();
+                    cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_NETMASK, ipac_NewMask.Text);
+                    System.Threading.Thread.Sleep(2000);
+                    pb_Progress.Value = 40;
+                    lbl_Status.Text = "Setting new Gateway to " + ipac_NewGateway.Text;
+                    Refresh();
+                    cmd.SendCmd(Lanbelor.Communications.DTSUDPComm.DTSUDPCommand.SET_GATEWAY, ipac_NewGateway.Text);
+                    System.Threading.Thread.Sleep(2000);
+                    pb_Progress.Value = 50;
+                    lbl_Status.Text = "Resetting DTS will delay for 50 seconds";
+                    Refresh();
+                    // Mask and gateway are sent before the reset, so all three new values reach the
+                    // device while it still answers at the existing address.
+                    cmd.SendReset();
+                    // Five 10-second waits make up the 50 seconds announced in the status text; the
+                    // countdown messages and the 50-90 progress steps must stay in step with these
+                    // sleeps.
+                    System.Threading.Thread.Sleep(10000);
+                    pb_Progress.Value = 60;
+                    lbl_Status.Text = "Resetting DTS will delay for 40 seconds";
+                    Refresh();
+                    System.Threading.Thread.Sleep(10000);
+                    pb_Progress.Value = 70;
+                    lbl_Status.Text = "Resetting DTS will delay for 30 seconds";
+                    Refresh();
+                    System.Threading.Thread.Sleep(10000);
+                    lbl_Status.Text = "Resetting DTS will delay for 20 seconds";
+                    Refresh();
+                    pb_Progress.Value = 80;
+                    System.Threading.Thread.Sleep(10000);
+                    lbl_Status.Text = "Resetting DTS will delay for 10 seconds";
+                    Refresh();
+                    pb_Progress.Value = 90;
+                    System.Threading.Thread.Sleep(10000);
+                    pb_Progress.Value = 100;
+                    lbl_Status.Text = "Closing communications";
+                    Refresh();
+                }
+                finally
+                {
+                    // Runs even when an exception ends the sequence early, so the socket is closed and
+                    // the form is ready for another try.
+                    cmd.CloseComms();
+                    System.Threading.Thread.Sleep(2000);
+                    lbl_Status.Visible = false;
+                    pb_Progress.Visible = false;
+                    System.Windows.Forms.Cursor.Current = currentCursor;
+                    btn_Set.Enabled = true;
+                }
 
                 // Settings are saved only after the full sequence finishes, so a cancelled warning
                 // or an exception part way through leaves the previous remembered addresses in
