@@ -77,8 +77,10 @@ namespace Lanbelor.DTSsetupTCP
 
             if (ipac_ExistingIP.Text.EndsWith(".255"))
             {
-                Form warning = new Warning();
-                confirm = warning.ShowDialog();
+                using (Form warning = new Warning())
+                {
+                    confirm = warning.ShowDialog();
+                }
             }
 
             if (confirm == System.Windows.Forms.DialogResult.OK)
