@@ -109,8 +109,8 @@ namespace Lanbelor.Communications
             // Reset carries no payload: the command byte is 'I' and both length bytes are zero,
             // with no terminating zero.
             sndbuf[cnt++] = (byte)'I';
-            sndbuf[cnt++] = (byte)0;
-            sndbuf[cnt++] = (byte)0;
+            sndbuf[cnt++] = 0;
+            sndbuf[cnt++] = 0;
 
             for (int i = 0; i < tail.Length; i++)
                 sndbuf[cnt++] = tail[i];
