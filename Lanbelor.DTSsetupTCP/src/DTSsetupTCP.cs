@@ -95,7 +95,7 @@ namespace Lanbelor.DTSsetupTCP
                 // The prior cursor is kept so it can be restored after the wait cursor.
                 System.Windows.Forms.Cursor currentCursor = System.Windows.Forms.Cursor.Current;
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-                lbl_Status.Text = "Communicating to " + ipac_ExistingIP.Text + ":" + "1024";
+                lbl_Status.Text = "Communicating to " + ipac_ExistingIP.Text + ":1024";
                 Refresh();
                 // The device is always addressed on port 1024; only the target address comes from
                 // the form.
